@@ -23,7 +23,7 @@ namespace Fake.Core.Internal {
         /// steps on different threads never mix timers or tags.
         /// </summary>
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        internal static readonly ThreadLocal<FSharpList<Tuple<Stopwatch, KnownTags>>> openTags;
+        internal static readonly ThreadLocal<FSharpList<Tuple<Stopwatch, KnownTags>>> openTags = new(() => FSharpList<Tuple<Stopwatch, KnownTags>>.Empty);
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         internal static bool enabledFlag;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
